@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker subclass; the level comes from the inherited field.
+/// </summary>
+public class Button_OpenYatakOdasiScene : Button_OpenLevel
+{
+}

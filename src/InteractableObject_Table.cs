@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Securing relies on this rigidbody's constraints, so one must always be present.
+/// </summary>
+[RequireComponent(typeof(Rigidbody))]
+public class InteractableObject_Table : InteractableObject
+{
+    public override bool RegisterToManager()
+    {
+        bool isSuccess = false;
+
+        var managers = GameController.Instance.InteractableController.Managers;
+
+        for (int i = 0; i < managers.Count; i++)
+        {
+            if (managers[i].GetType() == typeof(InteractableManager_Table))
+            {
+                this.InteractableManager = managers[i];
+                InteractableManager.Register(this);
+                isSuccess = true;
+                break;
+            }
+        }
+
+        return isSuccess;
+    }
+
+    public override void DoAction()
+    {
+        base.DoAction();
+        Debug.Log("Interactable_Table DoAction");
+
+        // Freezing all axes keeps the table from sliding.
+        rigidbody.constraints = RigidbodyConstraints.FreezeAll;
+    }
+
+    public override void Reset(bool forComparison = false)
+    {
+        base.Reset(false);
+        Debug.Log("Interactable_Table Reset");
+
+        // A comparison reset keeps it frozen and only restores the pose.
+        if (!forComparison)
+        {
+            rigidbody.constraints = RigidbodyConstraints.None;
+        }
+    }
+}
