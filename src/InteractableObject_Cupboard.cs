@@ -35,7 +35,7 @@ public class InteractableObject_Cupboard : InteractableObject
     public override void DoAction()
     {
         base.DoAction();
-        Debug.Log("Interactable_CupboardDoor DoAction");
+        Debug.Log("Interactable_Cupboard DoAction");
 
         // Freezing position and rotation, plus a large mass, keeps the cupboard from sliding or
         // tipping when struck.
@@ -47,7 +47,7 @@ public class InteractableObject_Cupboard : InteractableObject
     public override void Reset(bool forComparison = false)
     {
         base.Reset(false);
-        Debug.Log("Interactable_CupboardDoor Reset");
+        Debug.Log("Interactable_Cupboard Reset");
 
         // A comparison reset keeps the frozen physics and only restores the pose.
         if (!forComparison)

@@ -21,11 +21,13 @@ public class VictoryDialogController : MonoBehaviour
         // The back button is hidden, so this dialog has no close button.
         GameController.Instance.DialogController.EnableButtonBack(false);
 
-        // When no objects were fixed, Label_Desc1 keeps its previous text.
+        // Separate texts for all, some and none of the objects fixed.
         if (GameController.Instance.AllObjects_Fixed)
             Label_Desc1.text = string.Format("Deprem başlamadan önce {0} objenin hepsini doğru şekilde sabitledin!", GameController.Instance.Objects_Total);
         else if (GameController.Instance.Objects_Fixed > 0)
             Label_Desc1.text = string.Format("Deprem başlamadan önce {0} objenin sadece {1} tanesini doğru şekilde sabitledin!", GameController.Instance.Objects_Total, GameController.Instance.Objects_Fixed);
+        else
+            Label_Desc1.text = string.Format("Deprem başlamadan önce {0} objenin hiçbirini doğru şekilde sabitleyemedin!", GameController.Instance.Objects_Total);
 
         // ElapsedTime is TotalTime minus RemainedTime, e.g. 60 - 42.5 shows "17.50".
         Label_Desc2.text = string.Format("Üstelik sadece {0} saniye içerisinde güvenli bir alana sığınmayı başardın!", GameController.Instance.TimePanelController.ElapsedTime.ToString("0.00"));

@@ -1,0 +1,9 @@
+/// <summary>
+/// One value per room, in the order of GameController.Levels.
+/// </summary>
+public enum LevelEnum
+{
+    Mutfak,
+    Salon,
+    YatakOdasi
+}
