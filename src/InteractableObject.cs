@@ -14,8 +14,8 @@ public abstract class InteractableObject : MonoBehaviour
     public InteractableManager InteractableManager { get; set; }
     public bool IsDummy;
     public bool IsFixed { get; private set; }
-    public Vector3 _startPosition { get; private set; }
-    public Quaternion _startRotation { get; private set; }
+    public Vector3 StartPosition { get; private set; }
+    public Quaternion StartRotation { get; private set; }
 
     public bool IsCloseEnough { get; set; }
 
@@ -25,8 +25,8 @@ public abstract class InteractableObject : MonoBehaviour
     /// </summary>
     void Start()
     {
-        _startPosition = transform.localPosition;
-        _startRotation = transform.localRotation;
+        StartPosition = transform.localPosition;
+        StartRotation = transform.localRotation;
 
         StartCoroutine(RegisterCoroutine());
     }
@@ -76,8 +76,8 @@ public abstract class InteractableObject : MonoBehaviour
     public virtual void Reset(bool forComparison = false)
     {
         // Reset always restores the start pose and clears IsFixed, even for a comparison reset.
-        transform.localPosition = _startPosition;
-        transform.localRotation = _startRotation;
+        transform.localPosition = StartPosition;
+        transform.localRotation = StartRotation;
         IsFixed = false;
     }
 
