@@ -20,7 +20,6 @@ public class TimePanelController : MonoBehaviour
     public float ElapsedTime
     {
         get { return this.TotalTime - this.RemainedTime; }
-        private set { }
     }
 
     public void PlaceOverDialog()
