@@ -12,8 +12,8 @@ public class ConfirmDialogController : MonoBehaviour
         Instance = this;
 
         // Handlers are attached once in Awake; if Awake ran again they would be attached twice.
-        UIEventListener.Get(Button_Yes.gameObject).onClick += buttonYesOnClick;
-        UIEventListener.Get(Button_No.gameObject).onClick += buttonNoOnClick;
+        UIEventListener.Get(Button_Yes).onClick += buttonYesOnClick;
+        UIEventListener.Get(Button_No).onClick += buttonNoOnClick;
     }
 
     void buttonYesOnClick(GameObject sender)

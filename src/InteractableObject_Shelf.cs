@@ -35,7 +35,7 @@ public class InteractableObject_Shelf : InteractableObject
         // A missing Sticks reference is skipped, so the shelf still counts as fixed.
         if (Sticks != null)
         {
-            Sticks.gameObject.SetActive(true);
+            Sticks.SetActive(true);
         }
     }
 
@@ -49,7 +49,7 @@ public class InteractableObject_Shelf : InteractableObject
         {
             if (Sticks != null)
             {
-                Sticks.gameObject.SetActive(false);
+                Sticks.SetActive(false);
             }
         }
     }
